@@ -4,17 +4,19 @@ public class Key : MonoBehaviour
 {
     public void Hide()
     {
+        gameObject.SetActive(false);
     }
 
     public void Show()
     {
+        gameObject.SetActive(true);
     }
 
     /// <summary>
-    /// Always returns false, so no key ever reports being collected.
+    /// A key is collected while it is hidden.
     /// </summary>
     public bool IsCollected()
     {
-        return false;
+        return !gameObject.activeSelf;
     }
 }

@@ -4,7 +4,7 @@ public class LevelLoad : MonoBehaviour
 {
     public Animator transition;
     /// <summary>
-    /// Starts false for every new instance; nothing here ever sets it.
+    /// Starts false for every new instance; Meta sets it when the level is done.
     /// </summary>
     public bool acabado = false;
 }

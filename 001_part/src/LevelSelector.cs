@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 public class LevelSelector : MonoBehaviour
@@ -11,5 +12,6 @@ public class LevelSelector : MonoBehaviour
 
     public void SelectLevel(int levelIndex)
     {
+        SceneManager.LoadScene(levelIndex);
     }
 }

@@ -4,16 +4,19 @@ using UnityEngine.SceneManagement;
 public class MainMenu : MonoBehaviour
 {
     /// <summary>
-    /// Empty body, so the play button loads no scene yet.
+    /// Loads the next scene in build order.
     /// </summary>
     public void PlayGame()
     {
+        SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 1);
     }
     public void LevelSelector()
     {
+        SceneManager.LoadScene("LevelSelector");
     }
 
     public void ExitGame()
     {
+        Application.Quit();
     }
 }

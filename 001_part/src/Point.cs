@@ -4,21 +4,24 @@ public class Point : MonoBehaviour
 {
     public void Hide()
     {
+        gameObject.SetActive(false);
     }
 
     public void Show()
     {
+        gameObject.SetActive(true);
     }
 
     public void Remove()
     {
+        Destroy(gameObject);
     }
 
     /// <summary>
-    /// Always returns false, so every point reads as not visible.
+    /// A point is visible while it is shown.
     /// </summary>
     public bool IsVisible()
     {
-        return false;
+        return gameObject.activeSelf;
     }
 }

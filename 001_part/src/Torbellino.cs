@@ -4,15 +4,17 @@ public class Torbellino : MonoBehaviour
 {
     public Vector3 GetPosition()
     {
-        // Returns default, the zero vector, regardless of the object's transform.
-        return default;
+        // The whirlwind's position in the world.
+        return transform.position;
     }
 
     public void DisableVisuals()
     {
+        GetComponent<SpriteRenderer>().enabled = false;
     }
 
     public void EnableVisuals()
     {
+        GetComponent<SpriteRenderer>().enabled = true;
     }
 }

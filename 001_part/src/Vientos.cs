@@ -4,12 +4,14 @@ public class Vientos : MonoBehaviour
 {
     public void SetVisibility(bool isVisible)
     {
+        GetComponent<SpriteRenderer>().enabled = isVisible;
     }
 
     /// <summary>
-    /// Empty body, so any degrees value leaves the rotation unchanged.
+    /// Turns the wind about z by the given degrees.
     /// </summary>
     public void RotateObject(float degrees)
     {
+        transform.Rotate(0f, 0f, degrees);
     }
 }
