@@ -85,12 +85,24 @@ namespace LutLight2D.Editor
         {
             using (new GUI.GroupScope(previewArea))
             {
+                GUI.DrawTexture(new Rect(0, 0, previewArea.width, previewArea.height), (target as LutGenerator).GetTexture());
             }
+        }
+
+        void Generate()
+        {
+            foreach (var t in targets)
+                LutAutoImport.Regenerate((LutGenerator)t);
         }
     }
 
     internal static partial class MenuItems
     {
+        static Texture2D Icon(string name)
+        {
+            return AssetDatabase.FindAssets("t:Texture2D").Select(guid => AssetDatabase.LoadAssetAtPath<Texture2D>(AssetDatabase.GUIDToAssetPath(guid))).FirstOrDefault(tex => tex.name == name);
+        }
+
         [MenuItem("Assets/Create/2D/LutLight2D Asset", false, 10)]
         public static void CreateGrads(MenuCommand menuCommand)
         {
@@ -100,6 +112,7 @@ namespace LutLight2D.Editor
             ProjectWindowUtil.StartNameEditingIfProjectWindowExists(proj.GetInstanceID(), ScriptableObject.CreateInstance<DoCreateFileGrads>(), $"{proj.name}.asset", Icon("LutLight2D_GradsIcon"), null);
         }
 
+        [MenuItem("Assets/Create/2D/LutLight2D Gradients Table", false, 11)]
         public static void CreateGradsTable(MenuCommand menuCommand)
         {
             var gradsTable = GradientsTableEvaluator.CreateInstance<GradientsTableEvaluator>();
@@ -166,7 +179,7 @@ namespace LutLight2D.Editor
             }
         }
 
-        static async void Regenerate(LutGenerator gen)
+        internal static async void Regenerate(LutGenerator gen)
         {
             // The generator component is optional; without it only AfterGenerate and the saves
             // run.

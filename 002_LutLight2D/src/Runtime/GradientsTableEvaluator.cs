@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace LutLight2D
+{
+    public class GradientsTableEvaluator : ScriptableObject
+    {
+        public Gradient[] gradients;
+    }
+}

@@ -1,0 +1,7 @@
+namespace LutLight2D
+{
+    public interface IGenerator
+    {
+        void GenTexture();
+    }
+}

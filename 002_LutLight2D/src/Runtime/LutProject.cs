@@ -1,0 +1,6 @@
+namespace LutLight2D
+{
+    public class LutProject : GradientsTableEvaluator
+    {
+    }
+}
