@@ -76,7 +76,7 @@ public class Texture2D : Texture
     public Color GetPixel(int x, int y) => pixels[y * width + x];
     public void SetPixel(int x, int y, Color color) => pixels[y * width + x] = color;
     public Color[] GetPixels() => pixels;
-    public void SetPixels(Color[] colors) => pixels = colors;
+    public void SetPixels(Color[] colors) => colors.CopyTo(pixels, 0);
     public void Apply() { }
     public override string ToString() => $"{name} {width}x{height}: {GetPixel(0, 0)} {GetPixel(width / 2, 0)} {GetPixel(width - 1, 0)}";
 }
