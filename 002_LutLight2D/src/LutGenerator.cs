@@ -14,7 +14,6 @@ namespace LutLight2D
     {
         public override float GetPropertyHeight(SerializedProperty property, GUIContent label)
         {
-            var sVal = property.FindPropertyRelative("val");
             var sOn = property.FindPropertyRelative("on");
             // Off shows only the toggle row; on adds two more lines and one spacing. With an 18 px
             // line and 2 px spacing that is 18 off and 56 on.
@@ -29,7 +28,6 @@ namespace LutLight2D
             // overrides and the context menu cover the whole field.
             EditorGUI.BeginProperty(position, label, property);
             float y = position.y + EditorGUIUtility.singleLineHeight;
-            float h = EditorGUIUtility.singleLineHeight + EditorGUIUtility.standardVerticalSpacing;
             Rect r = new Rect(position.x, position.y, position.height, EditorGUIUtility.singleLineHeight);
             Rect r0 = new Rect(position.x + 15f, position.y, position.width - 25f, EditorGUIUtility.singleLineHeight);
             Rect r2 = new Rect(position.x, y, position.width - 5f, EditorGUIUtility.singleLineHeight + EditorGUIUtility.standardVerticalSpacing);
