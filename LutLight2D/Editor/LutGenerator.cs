@@ -28,19 +28,19 @@ namespace LutLight2D
             // overrides and the context menu cover the whole field.
             EditorGUI.BeginProperty(position, label, property);
             float y = position.y + EditorGUIUtility.singleLineHeight;
-            Rect r = new Rect(position.x, position.y, position.height, EditorGUIUtility.singleLineHeight);
-            Rect r0 = new Rect(position.x + 15f, position.y, position.width - 25f, EditorGUIUtility.singleLineHeight);
-            Rect r2 = new Rect(position.x, y, position.width - 5f, EditorGUIUtility.singleLineHeight + EditorGUIUtility.standardVerticalSpacing);
+            Rect toggleRect = new Rect(position.x, position.y, position.height, EditorGUIUtility.singleLineHeight);
+            Rect foldoutRect = new Rect(position.x + 15f, position.y, position.width - 25f, EditorGUIUtility.singleLineHeight);
+            Rect valueRect = new Rect(position.x, y, position.width - 5f, EditorGUIUtility.singleLineHeight + EditorGUIUtility.standardVerticalSpacing);
             // The toggle and the foldout write the same bool, so expanding the foldout also
             // switches the value on and collapsing switches it off.
-            sOn.boolValue = EditorGUI.Toggle(r, sOn.boolValue);
-            sOn.boolValue = EditorGUI.Foldout(r0, sOn.boolValue, label, true);
+            sOn.boolValue = EditorGUI.Toggle(toggleRect, sOn.boolValue);
+            sOn.boolValue = EditorGUI.Foldout(foldoutRect, sOn.boolValue, label, true);
             // The value field is drawn only while the option is on, which matches the height given
             // by GetPropertyHeight.
             if (sOn.boolValue)
             {
                 EditorGUI.indentLevel++;
-                EditorGUI.PropertyField(r2, sVal, new GUIContent(sVal.displayName), true);
+                EditorGUI.PropertyField(valueRect, sVal, new GUIContent(sVal.displayName), true);
                 EditorGUI.indentLevel--;
             }
             EditorGUI.EndProperty();
