@@ -181,7 +181,7 @@ namespace LutLight2D.Editor
         {
             // The generator component is optional; without it only AfterGenerate and the saves
             // run.
-            var comp = ((IGenerator)gen.GetComponent(typeof(IGenerator))!);
+            var comp = (IGenerator)gen.GetComponent(typeof(IGenerator));
             comp?.GenTexture();
             gen.AfterGenerate(gen.GetTexture());
 
