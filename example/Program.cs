@@ -12,6 +12,7 @@ using Object = UnityEngine.Object;
 
 T Make<T>() where T : Component, new() => new GameObject(typeof(T).Name).AddComponent<T>();
 SceneManager.buildScenes = new[] { "MainMenu", "Level1", "Level2", "LevelSelector" };
+SceneManager.LoadScene(0);
 Make<MainMenu>();
 Make<LevelSelector>();
 var pause = Make<PauseMenu>();
