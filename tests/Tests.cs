@@ -27,7 +27,7 @@ public class Tests
     [InlineData("z = 90.*sprite False.*returned Vector3 { x = 2, y = 3.*sprite False.*sprite True", "Vientos.RotateObject 90", "Vientos.SetVisibility false", "Torbellino.GetPosition", "Torbellino.DisableVisuals", "Torbellino.EnableVisuals")]
     [InlineData(@"> aTex\nscene.*v aTex\nval: .*Drawn  256x1: Color { r = 1, g = 0, b = 0.*r = 0.498.*Saved .*LutAsset 256x1.*\n.*LutTexture 256x1.*\n.*prefab", "inspect", "inspect aTex", "inspect Generate")]
     [InlineData(@"GradsIcon\nCreated Assets/.asset \(LutProject.*GradsTableAsset", "Assets/Create/2D/LutLight2D Asset", "Assets/Create/2D/LutLight2D Gradients Table")]
-    public void JobShowsItsEffect(string expected, params string[] args) => Assert.Matches("(?s)" + expected, Run(args).ToString());
+    public void ScriptShowsItsEffect(string expected, params string[] args) => Assert.Matches("(?s)" + expected, Run(args).ToString());
 
     [Fact]
     public void ExitMarksItsLevelDone()
